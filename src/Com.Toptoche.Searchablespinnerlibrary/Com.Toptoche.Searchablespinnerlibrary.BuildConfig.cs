@@ -34,27 +34,27 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='BuildConfig']/field[@name='APPLICATION_ID']"
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "com.toptoche.searchablespinnerlibrary";
+		public const string ApplicationId = "com.toptoche.searchablespinnerlibrary";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='BuildConfig']/field[@name='BUILD_TYPE']"
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='BuildConfig']/field[@name='DEBUG']"
 		[global::Android.Runtime.Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='BuildConfig']/field[@name='FLAVOR']"
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='BuildConfig']/field[@name='VERSION_CODE']"
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 8;
+		public const int VersionCode = 8;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='BuildConfig']/field[@name='VERSION_NAME']"
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public const string VersionName = (string) "1.3.1";
+		public const string VersionName = "1.3.1";
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='BuildConfig']/constructor[@name='BuildConfig' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
