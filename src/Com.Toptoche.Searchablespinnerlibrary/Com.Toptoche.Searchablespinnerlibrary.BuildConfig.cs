@@ -60,11 +60,11 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 		[Register (".ctor", "()V", "")]
 		public unsafe BuildConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
-			  	JniObjectReference native__p = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			JniObjectReference native__p = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (native__p.Handle, JniHandleOwnership.TransferLocalRef);
-					_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 	}
 }

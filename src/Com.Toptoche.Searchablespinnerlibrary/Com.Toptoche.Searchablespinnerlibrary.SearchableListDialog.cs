@@ -12,7 +12,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='SearchableListDialog']/interface[@name='SearchableListDialog.SearchableItem']"
 		[Register ("com/toptoche/searchablespinnerlibrary/SearchableListDialog$SearchableItem", "", "Com.Toptoche.Searchablespinnerlibrary.SearchableListDialog/ISearchableItemInvoker")]
-		[global::Java.Interop.JavaTypeParameters  (new string[]{"T"})]
+		[global::Java.Interop.JavaTypeParameters (new string[]{"T"})]
 		public interface ISearchableItem : global::Java.IO.ISerializable {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='SearchableListDialog']/interface[@name='SearchableListDialog.SearchableItem']/method[@name='onSearchableItemClicked' and count(parameter)=2 and parameter[1][@type='java.lang.Object'] and parameter[2][@type='int']]"
 			[Register ("onSearchableItemClicked", "(Ljava/lang/Object;I)V", "GetOnSearchableItemClicked_Ljava_lang_Object_IHandler:Com.Toptoche.Searchablespinnerlibrary.SearchableListDialog/ISearchableItemInvoker, SymeTec")]
@@ -66,7 +66,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 
 			public ISearchableItemInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 				class_ref = JNIEnv.NewGlobalRef (local_ref);
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -97,7 +97,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (native_p0);
 				__args [1] = new JValue (p1);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSearchableItemClicked_Ljava_lang_Object_I, __args);
+				JNIEnv.CallVoidMethod (Handle, id_onSearchableItemClicked_Ljava_lang_Object_I, __args);
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
 
@@ -133,11 +133,11 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 		[Register (".ctor", "()V", "")]
 		public unsafe SearchableListDialog () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
-			  	JniObjectReference native__p = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			JniObjectReference native__p = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (native__p.Handle, JniHandleOwnership.TransferLocalRef);
-					_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='SearchableListDialog']/method[@name='newInstance' and count(parameter)=1 and parameter[1][@type='java.util.List']]"
@@ -348,7 +348,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_strPositiveButtonText);
-				__args [1] = new JniArgumentValue (((object)onClickListener) == null ? IntPtr.Zero : ((global::Java.Lang.Object) onClickListener).Handle);
+				__args [1] = new JniArgumentValue ((onClickListener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) onClickListener).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("setPositiveButton.(Ljava/lang/String;Landroid/content/DialogInterface$OnClickListener;)V", this, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_strPositiveButtonText);
@@ -441,7 +441,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 
 			public IOnSearchTextChangedInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 				class_ref = JNIEnv.NewGlobalRef (local_ref);
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -471,7 +471,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 				IntPtr native_p0 = JNIEnv.NewString (p0);
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onSearchTextChanged_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_onSearchTextChanged_Ljava_lang_String_, __args);
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
 
