@@ -16,7 +16,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 		public interface ISearchableItem : global::Java.IO.ISerializable {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='SearchableListDialog']/interface[@name='SearchableListDialog.SearchableItem']/method[@name='onSearchableItemClicked' and count(parameter)=2 and parameter[1][@type='java.lang.Object'] and parameter[2][@type='int']]"
 			[Register ("onSearchableItemClicked", "(Ljava/lang/Object;I)V", "GetOnSearchableItemClicked_Ljava_lang_Object_IHandler:Com.Toptoche.Searchablespinnerlibrary.SearchableListDialog/ISearchableItemInvoker, SymeTec")]
-			void OnSearchableItemClicked (global::Java.Lang.Object p0, int p1);
+			void OnSearchableItemClicked (global::Java.Lang.Object item, int position);
 
 		}
 
@@ -80,25 +80,25 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 				return cb_onSearchableItemClicked_Ljava_lang_Object_I;
 			}
 
-			static void n_OnSearchableItemClicked_Ljava_lang_Object_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
+			static void n_OnSearchableItemClicked_Ljava_lang_Object_I (IntPtr jnienv, IntPtr native__this, IntPtr native_item, int position)
 			{
 				ISearchableItem __this = global::Java.Lang.Object.GetObject<SearchableListDialog.ISearchableItem> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
-				__this.OnSearchableItemClicked (p0, p1);
+				global::Java.Lang.Object item = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_item, JniHandleOwnership.DoNotTransfer);
+				__this.OnSearchableItemClicked (item, position);
 			}
 #pragma warning restore 0169
 
 			IntPtr id_onSearchableItemClicked_Ljava_lang_Object_I;
-			public unsafe void OnSearchableItemClicked (global::Java.Lang.Object p0, int p1)
+			public unsafe void OnSearchableItemClicked (global::Java.Lang.Object item, int position)
 			{
 				if (id_onSearchableItemClicked_Ljava_lang_Object_I == IntPtr.Zero)
 					id_onSearchableItemClicked_Ljava_lang_Object_I = JNIEnv.GetMethodID (class_ref, "onSearchableItemClicked", "(Ljava/lang/Object;I)V");
-				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				IntPtr native_item = JNIEnv.ToLocalJniHandle (item);
 				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (native_p0);
-				__args [1] = new JValue (p1);
+				__args [0] = new JValue (native_item);
+				__args [1] = new JValue (position);
 				JNIEnv.CallVoidMethod (Handle, id_onSearchableItemClicked_Ljava_lang_Object_I, __args);
-				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_item);
 			}
 
 			internal static readonly JniPeerMembers _members = new JniPeerMembers ("com/toptoche/searchablespinnerlibrary/SearchableListDialog$SearchableItem", typeof (ISearchableItemInvoker));
@@ -391,7 +391,7 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 		public interface IOnSearchTextChanged : IJavaObject {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.toptoche.searchablespinnerlibrary']/class[@name='SearchableListDialog']/interface[@name='SearchableListDialog.OnSearchTextChanged']/method[@name='onSearchTextChanged' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[Register ("onSearchTextChanged", "(Ljava/lang/String;)V", "GetOnSearchTextChanged_Ljava_lang_String_Handler:Com.Toptoche.Searchablespinnerlibrary.SearchableListDialog/IOnSearchTextChangedInvoker, SymeTec")]
-			void OnSearchTextChanged (string p0);
+			void OnSearchTextChanged (string text);
 
 		}
 
@@ -455,24 +455,24 @@ namespace Com.Toptoche.Searchablespinnerlibrary {
 				return cb_onSearchTextChanged_Ljava_lang_String_;
 			}
 
-			static void n_OnSearchTextChanged_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+			static void n_OnSearchTextChanged_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_text)
 			{
 				SearchableListDialog.IOnSearchTextChanged __this = global::Java.Lang.Object.GetObject<SearchableListDialog.IOnSearchTextChanged> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-				__this.OnSearchTextChanged (p0);
+				string text = JNIEnv.GetString (native_text, JniHandleOwnership.DoNotTransfer);
+				__this.OnSearchTextChanged (text);
 			}
 #pragma warning restore 0169
 
 			IntPtr id_onSearchTextChanged_Ljava_lang_String_;
-			public unsafe void OnSearchTextChanged (string p0)
+			public unsafe void OnSearchTextChanged (string text)
 			{
 				if (id_onSearchTextChanged_Ljava_lang_String_ == IntPtr.Zero)
 					id_onSearchTextChanged_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onSearchTextChanged", "(Ljava/lang/String;)V");
-				IntPtr native_p0 = JNIEnv.NewString (p0);
+				IntPtr native_text = JNIEnv.NewString (text);
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (native_p0);
+				__args [0] = new JValue (native_text);
 				JNIEnv.CallVoidMethod (Handle, id_onSearchTextChanged_Ljava_lang_String_, __args);
-				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_text);
 			}
 
 			internal static readonly JniPeerMembers _members = new JniPeerMembers ("com/toptoche/searchablespinnerlibrary/SearchableListDialog$OnSearchTextChanged", typeof (IOnSearchTextChangedInvoker));
